@@ -79,9 +79,8 @@ namespace AK_PDF_Editor
                     Val = string.Empty;
                 else
                 {
-                    // A value that was never saved gives null here, and ToString throws. The catch
-                    // then returns an empty string.
-                    Val = sk.GetValue(Name).ToString();
+                    // A value that was never saved reads as an empty string.
+                    Val = sk.GetValue(Name, string.Empty).ToString();
                 }
                 rk.Close();
                 sk.Close();
@@ -96,7 +95,7 @@ namespace AK_PDF_Editor
 
         public static void ShowError(string ErrorMessage, string Title)
         {
-            MessageBox.Show(ErrorMessage, Title, MessageBoxButtons.OK, MessageBoxIcon.Question);
+            MessageBox.Show(ErrorMessage, Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         public static void ShowError(string ErrorMessage)
